@@ -1,0 +1,61 @@
+namespace GeekiestIndicator
+{
+    partial class Form2
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+          this.SuspendLayout();
+          // 
+          // Form2
+          // 
+          this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+          this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+          this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+          this.ClientSize = new System.Drawing.Size(284, 261);
+          this.Cursor = System.Windows.Forms.Cursors.Cross;
+          this.DoubleBuffered = true;
+          this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+          this.KeyPreview = true;
+          this.Name = "Form2";
+          this.ShowInTaskbar = false;
+          this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+          this.Text = "Form2";
+          this.TopMost = true;
+          this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form2_FormClosed);
+          this.Load += new System.EventHandler(this.Form2_Load);
+          this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form2_Paint);
+          this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form2_KeyDown);
+          this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form2_MouseDown);
+          this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form2_MouseMove);
+          this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form2_MouseUp);
+          this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
