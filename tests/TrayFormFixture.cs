@@ -55,14 +55,16 @@ namespace GeekiestIndicator.Tests
             return Field<NotifyIcon>(form, "GeekyNotification").ContextMenu.MenuItems;
         }
 
+        protected const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
         protected static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+            return (T)target.GetType().GetField(name, Flags).GetValue(target);
         }
 
         protected static object Call(object target, string name, params object[] args)
         {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            return target.GetType().GetMethod(name, Flags).Invoke(target, args);
         }
 
         /// <summary>Pumps the form's messages until the condition holds or the time runs out.</summary>
