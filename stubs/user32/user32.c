@@ -89,6 +89,8 @@ int RegisterHotKey(unsigned long hWnd, int id, unsigned int fsModifiers, unsigne
     grab(1);
     XSync(display, False);
     XSetErrorHandler(previous);
+    if (grab_failed)
+        grab(0); /* the masks that were grabbed must not post presses either */
     registered = !grab_failed;
     return registered;
 }
