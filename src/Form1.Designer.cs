@@ -64,6 +64,7 @@ namespace GeekiestIndicator
           this.backgroundWorker1.WorkerReportsProgress = true;
           this.backgroundWorker1.WorkerSupportsCancellation = true;
           this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
+          this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
           // 
           // GeekyNotification
           // 

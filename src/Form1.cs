@@ -150,7 +150,9 @@ namespace GeekiestIndicator
       {
         this.Show();
         this.WindowState = FormWindowState.Normal;
+        // Showing the form in the taskbar recreates its window, which drops the hotkey.
         this.ShowInTaskbar = true;
+        RegisterHotKey(this.Handle, 0, (int)KeyModifier.Shift, Keys.Snapshot.GetHashCode());
 
       }
 
@@ -390,7 +392,9 @@ namespace GeekiestIndicator
           try
           {
             // The argument is a resource file name such as "yn.ico", not a status value.
+            Icon previous = this.GeekyNotification.Icon;
             this.GeekyNotification.Icon = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream("GeekiestIndicator.Resources." + status));
+            previous.Dispose();
           }
           catch (Exception)
           {
@@ -422,6 +426,7 @@ namespace GeekiestIndicator
         this.Show();
         this.WindowState = FormWindowState.Normal;
         this.ShowInTaskbar = true;
+        RegisterHotKey(this.Handle, 0, (int)KeyModifier.Shift, Keys.Snapshot.GetHashCode());
       }
 
       private void chkCaps_CheckedChanged(object sender, EventArgs e)
@@ -436,11 +441,12 @@ namespace GeekiestIndicator
 
       private void btnStart_Click(object sender, EventArgs e)
       {
-        // The button text doubles as the worker's state. Calling RunWorkerAsync while the worker
-        // is still busy throws, so the text has to stay in step with the worker.
+        // The button text is the state that the user asked for. Calling RunWorkerAsync while the
+        // worker is still busy throws, so a worker that is still ending its last pass after Stop
+        // is started again by backgroundWorker1_RunWorkerCompleted.
         if (this.btnStart.Text == "Start")
         {
-          backgroundWorker1.RunWorkerAsync();
+          if (!backgroundWorker1.IsBusy) backgroundWorker1.RunWorkerAsync();
           this.btnStart.Text = "Stop";
 
         }
@@ -453,14 +459,22 @@ namespace GeekiestIndicator
 
       }
 
+      private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+      {
+        if (this.btnStart.Text == "Stop")
+          backgroundWorker1.RunWorkerAsync();
+      }
+
       private void chkCapsSound_CheckedChanged(object sender, EventArgs e)
       {
         capsSound = chkCapsSound.Checked;
+        GeekyNotification.ContextMenu.MenuItems[2].Text = (capsSound || numSound) ? "Turn Sound Off" : "Turn Sound On";
       }
 
       private void chkNumSound_CheckedChanged(object sender, EventArgs e)
       {
         numSound = chkNumSound.Checked;
+        GeekyNotification.ContextMenu.MenuItems[2].Text = (capsSound || numSound) ? "Turn Sound Off" : "Turn Sound On";
       }
 
       private void button1_Click(object sender, EventArgs e)

@@ -41,6 +41,14 @@ namespace GeekiestIndicator.Tests
 
             Click(form, "btnStart_Click");
             Assert.AreEqual("Start", Field<Button>(form, "btnStart").Text);
+            // Start again while the stopped worker still sleeps out its last pass.
+            Click(form, "btnStart_Click");
+            Assert.IsTrue(WaitFor(() => worker.IsBusy && !worker.CancellationPending, 3000));
+            typeof(Form1).GetField("capsStat", Flags).SetValue(form, true);
+            lblCaps.Text = "ON";
+            Assert.IsTrue(WaitFor(() => lblCaps.Text == "OFF", 2000));
+
+            Click(form, "btnStart_Click");
             Assert.IsTrue(WaitFor(() => !worker.IsBusy, 3000));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -59,13 +60,25 @@ namespace GeekiestIndicator.Tests
             Assert.IsFalse(Clipboard.ContainsImage());
         }
 
+        private static Form2 PressShiftPrintScreen()
+        {
+            using (Process xdotool = Process.Start("xdotool", "key shift+Print"))
+                xdotool.WaitForExit();
+            WaitFor(() => Overlay() != null, 3000);
+            return Overlay();
+        }
+
         [Test]
-        public void HotkeyMessageOpensTheOverlay()
+        public void ShiftPrintScreenOpensTheOverlayAlsoAfterShow()
         {
             Form1 form = StartForm1();
-            Message hotkey = Message.Create(form.Handle, 0x0312, IntPtr.Zero, IntPtr.Zero);
-            Call(form, "WndProc", hotkey);
-            Assert.IsNotNull(Overlay());
+            Form2 overlay = PressShiftPrintScreen();
+            Assert.IsNotNull(overlay);
+            overlay.Close();
+
+            // Show recreates the form's window, and the hotkey has to follow it.
+            TrayMenu(form)[0].PerformClick();
+            Assert.IsNotNull(PressShiftPrintScreen());
         }
     }
 }

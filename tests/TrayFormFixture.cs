@@ -32,7 +32,8 @@ namespace GeekiestIndicator.Tests
                 form.Dispose();
             foreach (Form1 form in created)
             {
-                Field<BackgroundWorker>(form, "backgroundWorker1").CancelAsync();
+                if (Field<Button>(form, "btnStart").Text == "Stop")
+                    Call(form, "btnStart_Click", null, EventArgs.Empty);
                 Field<NotifyIcon>(form, "GeekyNotification").Dispose();
                 form.Dispose();
             }

@@ -70,7 +70,10 @@ static void grab(int on)
 int RegisterHotKey(unsigned long hWnd, int id, unsigned int fsModifiers, unsigned int vk)
 {
     static pthread_t thread;
-    if (vk != VK_SNAPSHOT || registered)
+    /* Windows drops a hotkey along with its window, so Form1 registers again when its window is
+     * recreated. Mono destroys the old X window only at its next flush, after this call, so the
+     * key goes over to the window that registers it next. */
+    if (vk != VK_SNAPSHOT || (registered && hWnd == target))
         return 0;
     if (display == NULL) {
         XInitThreads();
