@@ -88,8 +88,8 @@ namespace GeekiestIndicator
       }
       private void Capture()
       {
-        Form2 Form11 = new Form2();
-        Form11.InstanceRef = this;
+        Form2 captureForm = new Form2();
+        captureForm.InstanceRef = this;
 
         int maxY = 0;
         int totalW = 0;
@@ -107,14 +107,14 @@ namespace GeekiestIndicator
         }
         System.Drawing.Rectangle fullSize = new Rectangle(0, 0, totalW, maxY);
 
-        Form11.SetBounds(fullSize.X, fullSize.Y, fullSize.Width, fullSize.Height);
+        captureForm.SetBounds(fullSize.X, fullSize.Y, fullSize.Width, fullSize.Height);
         // This sets a static flag, so it must run before Form2 is shown for the capture to follow
         // the checkbox.
         if (chkClipboard.Checked)
           ScreenShot.saveToClipboard = true;
         else
           ScreenShot.saveToClipboard = false;
-        Form11.Show();
+        captureForm.Show();
  
       }
       protected void Exit_Click(Object sender, System.EventArgs e)
@@ -490,9 +490,9 @@ namespace GeekiestIndicator
       private void button1_Click_1(object sender, EventArgs e)
       {
         this.Hide();
-        Form2 Form11 = new Form2();
-        Form11.InstanceRef = this;
-        Form11.Show();
+        Form2 captureForm = new Form2();
+        captureForm.InstanceRef = this;
+        captureForm.Show();
       }
 
       private void Form1_MouseMove(object sender, MouseEventArgs e)
