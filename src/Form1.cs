@@ -380,20 +380,19 @@ namespace GeekiestIndicator
       /// This marshals through lblNum, because any control created on the UI thread works for
       /// Invoke. If the icon resource cannot be loaded, the current icon stays.
       /// </summary>
-      private void TextChangeIco(string status)
+      private void TextChangeIco(string fileName)
       {
         if (this.lblNum.InvokeRequired)
         {
           changed d = new changed(TextChangeIco);
-          this.lblNum.Invoke(d, new object[] { status });
+          this.lblNum.Invoke(d, new object[] { fileName });
         }
         else
         {
           try
           {
-            // The argument is a resource file name such as "yn.ico", not a status value.
             Icon previous = this.GeekyNotification.Icon;
-            this.GeekyNotification.Icon = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream("GeekiestIndicator.Resources." + status));
+            this.GeekyNotification.Icon = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream("GeekiestIndicator.Resources." + fileName));
             previous.Dispose();
           }
           catch (Exception)
