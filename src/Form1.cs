@@ -105,9 +105,7 @@ namespace GeekiestIndicator
           if (maxY == 0 || maxY < s.Bounds.Height)
           maxY = s.Bounds.Height;
         }
-        System.Drawing.Rectangle fullSize = new Rectangle(0, 0, totalW, maxY);
-
-        captureForm.SetBounds(fullSize.X, fullSize.Y, fullSize.Width, fullSize.Height);
+        captureForm.SetBounds(0, 0, totalW, maxY);
         // This sets a static flag, so it must run before Form2 is shown for the capture to follow
         // the checkbox.
         if (chkClipboard.Checked)
@@ -159,8 +157,7 @@ namespace GeekiestIndicator
       private void Form1_Load(object sender, EventArgs e)
       {
       
-        bool r = Control.IsKeyLocked(Keys.Capital);
-        if (r)
+        if (Control.IsKeyLocked(Keys.Capital))
         {
           this.capsStat = true;
           this.lblCaps.Text = "ON";
@@ -173,8 +170,7 @@ namespace GeekiestIndicator
           this.lblCaps.ForeColor = System.Drawing.Color.Red;
           this.capsStat = false;
         }
-        r = Control.IsKeyLocked(Keys.NumLock); 
-        if (r)
+        if (Control.IsKeyLocked(Keys.NumLock))
         {
           this.numStat = true;
           this.lblNum.Text = "ON";
@@ -235,7 +231,7 @@ namespace GeekiestIndicator
           {
             // The value stores the full executable path. If the exe is moved, the stored path goes
             // stale.
-            key.SetValue("GeekiestIndicator", Application.ExecutablePath.ToString());
+            key.SetValue("GeekiestIndicator", Application.ExecutablePath);
             this.btnAuto.Text = "Remove Auto Start";
           }
           else
