@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace GeekiestIndicator.Tests
 {
     [TestFixture]
-    public class OtherJobsTests : TrayFormFixture
+    public class Form1Tests : TrayFormFixture
     {
         private static void Click(Form1 form, string handler)
         {
